@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace MagoWebLibrary.Forms
+{
+    partial class ManageSubscriptionsWeb
+    {
+        private IContainer components = null;
+    }
+}
