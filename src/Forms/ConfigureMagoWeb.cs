@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using GitPolpenLibrary.Forms;
-using GitPolpenLibrary.Managers;
-using GitPolpenLibrary.UserControls;
+using GitElteraLibrary.Forms;
+using GitElteraLibrary.Managers;
+using GitElteraLibrary.UserControls;
 using MagoWebLibrary.Properties;
 using MagoWebLibrary.UserControls;
-using PolpenBase.Managers;
-using PolpenBase.Models;
+using ElteraBase.Managers;
+using ElteraBase.Models;
 
 namespace MagoWebLibrary.Forms
 {
@@ -389,17 +389,17 @@ namespace MagoWebLibrary.Forms
 			this.btnCancel = new MaterialSkin.Controls.MaterialRaisedButton();
 			this.panelSmtp = new System.Windows.Forms.FlowLayoutPanel();
 			this.panelRabbit = new System.Windows.Forms.FlowLayoutPanel();
-			this.gbAppSettings = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
-			this.gbRabbitSettings = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
-			this.gbSmtpSettings = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
-			this.gbPorts = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
+			this.gbAppSettings = new GitElteraLibrary.UserControls.EnhancedGroupBox();
+			this.gbRabbitSettings = new GitElteraLibrary.UserControls.EnhancedGroupBox();
+			this.gbSmtpSettings = new GitElteraLibrary.UserControls.EnhancedGroupBox();
+			this.gbPorts = new GitElteraLibrary.UserControls.EnhancedGroupBox();
 			this.chkUseProxy = new MaterialSkin.Controls.MaterialCheckBox();
 			this.txtProxyAddress = new MaterialSkin.Controls.MaterialSingleLineTextField();
-			this.gbProxySettings = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
-			this.logger = new GitPolpenLibrary.UserControls.EnhancedRichTextBox();
-			this.bgPostgresParameters = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
+			this.gbProxySettings = new GitElteraLibrary.UserControls.EnhancedGroupBox();
+			this.logger = new GitElteraLibrary.UserControls.EnhancedRichTextBox();
+			this.bgPostgresParameters = new GitElteraLibrary.UserControls.EnhancedGroupBox();
 			this.panelPostgres = new System.Windows.Forms.FlowLayoutPanel();
-			this.gbNetwork = new GitPolpenLibrary.UserControls.EnhancedGroupBox();
+			this.gbNetwork = new GitElteraLibrary.UserControls.EnhancedGroupBox();
 			this.panelNetwork = new System.Windows.Forms.FlowLayoutPanel();
 			this.gbAppSettings.SuspendLayout();
 			this.gbRabbitSettings.SuspendLayout();

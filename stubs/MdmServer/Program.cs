@@ -1,0 +1,1 @@
+namespace MdmServer { static class Program { static void Main() { } } }
