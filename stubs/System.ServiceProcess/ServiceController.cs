@@ -1,5 +1,11 @@
-// Plain stand-in for the Windows service manager.
-using System;
+// Plain stand-in for the Windows service manager (System.ServiceProcess), which Mono does not implement.
+// The services live in one plain text file named by the SERVICES_FILE environment variable, one line a
+// service: name;display name;Running|Stopped;names of the services it depends on, comma separated.
+// Lines starting with # are comments. The file is read on every call, so other programs may edit it.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
 
 namespace System.ServiceProcess
 {
@@ -16,14 +22,123 @@ namespace System.ServiceProcess
 
     public class ServiceController
     {
-        public ServiceController(string name) { ServiceName = name; }
-        public static ServiceController[] GetServices() => throw new NotImplementedException();
+        private static readonly object fileLock = new object();
+
+        public ServiceController(string name)
+        {
+            ServiceName = name;
+        }
+
         public string ServiceName { get; }
-        public string DisplayName => throw new NotImplementedException();
-        public ServiceControllerStatus Status => throw new NotImplementedException();
-        public ServiceController[] DependentServices => throw new NotImplementedException();
-        public void Start() => throw new NotImplementedException();
-        public void Stop() => throw new NotImplementedException();
-        public void WaitForStatus(ServiceControllerStatus status, TimeSpan timeout) => throw new NotImplementedException();
+
+        public string DisplayName => Find(ServiceName)[1];
+
+        public ServiceControllerStatus Status => (ServiceControllerStatus)Enum.Parse(typeof(ServiceControllerStatus), Find(ServiceName)[2], true);
+
+        /// <summary>The services that depend on this one.</summary>
+        public ServiceController[] DependentServices
+        {
+            get
+            {
+                Find(ServiceName);
+                return Read().Where(s => Dependencies(s).Contains(ServiceName, StringComparer.OrdinalIgnoreCase)).Select(s => new ServiceController(s[0])).ToArray();
+            }
+        }
+
+        public static ServiceController[] GetServices()
+        {
+            return Read().Select(s => new ServiceController(s[0])).ToArray();
+        }
+
+        /// <summary>Starts what the service depends on first, as Windows does.</summary>
+        public void Start()
+        {
+            foreach (string dependency in Dependencies(Find(ServiceName)))
+            {
+                var controller = new ServiceController(dependency);
+                if (controller.Status != ServiceControllerStatus.Running)
+                {
+                    controller.Start();
+                }
+            }
+            SetStatus(ServiceControllerStatus.Running);
+        }
+
+        /// <summary>Stops the services that depend on this one first, as Windows does.</summary>
+        public void Stop()
+        {
+            foreach (ServiceController dependent in DependentServices)
+            {
+                if (dependent.Status != ServiceControllerStatus.Stopped)
+                {
+                    dependent.Stop();
+                }
+            }
+            SetStatus(ServiceControllerStatus.Stopped);
+        }
+
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime end = DateTime.Now + timeout;
+            while (Status != desiredStatus)
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException($"{ServiceName} did not reach {desiredStatus} in time.");
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        private static string FilePath => Environment.GetEnvironmentVariable("SERVICES_FILE");
+
+        private static List<string[]> Read()
+        {
+            lock (fileLock)
+            {
+                if (string.IsNullOrEmpty(FilePath) || !File.Exists(FilePath))
+                {
+                    return new List<string[]>();
+                }
+                return File.ReadAllLines(FilePath)
+                    .Where(l => l.Trim().Length > 0 && !l.TrimStart().StartsWith("#"))
+                    .Select(l => l.Split(';').Select(p => p.Trim()).Concat(new[] { "", "", "", "" }).Take(4).ToArray())
+                    .ToList();
+            }
+        }
+
+        private static string[] Dependencies(string[] service)
+        {
+            return service[3].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(d => d.Trim()).ToArray();
+        }
+
+        private static string[] Find(string name)
+        {
+            string[] service = Read().FirstOrDefault(s => string.Equals(s[0], name, StringComparison.OrdinalIgnoreCase));
+            if (service == null)
+            {
+                throw new InvalidOperationException($"Service {name} was not found on this computer.");
+            }
+            return service;
+        }
+
+        private void SetStatus(ServiceControllerStatus status)
+        {
+            lock (fileLock)
+            {
+                Find(ServiceName);
+                string[] lines = File.ReadAllLines(FilePath);
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    string[] parts = lines[i].Split(';');
+                    if (parts.Length > 2 && string.Equals(parts[0].Trim(), ServiceName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        parts[2] = status.ToString();
+                        lines[i] = string.Join(";", parts);
+                    }
+                }
+                File.WriteAllLines(FilePath, lines);
+            }
+        }
     }
 }
