@@ -35,13 +35,18 @@ namespace System.ServiceProcess
 
         public ServiceControllerStatus Status => (ServiceControllerStatus)Enum.Parse(typeof(ServiceControllerStatus), Find(ServiceName)[2], true);
 
-        /// <summary>The services that depend on this one.</summary>
+        /// <summary>
+        /// The services that depend on this one, directly or through others, in the order to stop them
+        /// (the deepest first), as Windows gives them.
+        /// </summary>
         public ServiceController[] DependentServices
         {
             get
             {
                 Find(ServiceName);
-                return Read().Where(s => Dependencies(s).Contains(ServiceName, StringComparer.OrdinalIgnoreCase)).Select(s => new ServiceController(s[0])).ToArray();
+                var dependents = new List<string>();
+                AddDependents(Read(), ServiceName, dependents);
+                return dependents.Select(name => new ServiceController(name)).ToArray();
             }
         }
 
@@ -110,6 +115,18 @@ namespace System.ServiceProcess
         private static string[] Dependencies(string[] service)
         {
             return service[3].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(d => d.Trim()).ToArray();
+        }
+
+        private static void AddDependents(List<string[]> services, string name, List<string> dependents)
+        {
+            foreach (string[] service in services.Where(s => Dependencies(s).Contains(name, StringComparer.OrdinalIgnoreCase)))
+            {
+                AddDependents(services, service[0], dependents);
+                if (!dependents.Contains(service[0], StringComparer.OrdinalIgnoreCase))
+                {
+                    dependents.Add(service[0]);
+                }
+            }
         }
 
         private static string[] Find(string name)
