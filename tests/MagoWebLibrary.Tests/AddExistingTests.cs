@@ -1,0 +1,62 @@
+using MagoWebLibrary.Forms;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MagoWebLibrary.Tests
+{
+    public class AddExistingTests : IDisposable
+    {
+        readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        readonly MagoWebConfiguration _config = new MagoWebConfiguration();
+        readonly AddExistingMagoWeb _form;
+
+        public AddExistingTests()
+        {
+            _form = Ui.Show(new AddExistingMagoWeb(_config));
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>Types the folder into the field; true when Start is enabled.</summary>
+        bool TypeFolder(string path)
+        {
+            Ui.Get<TextBox>(_form, "txtPathFolder").Text = path;
+            Ui.Pump(50);
+            return Ui.Get<Button>(_form, "btnStart").Enabled;
+        }
+
+        [Fact]
+        public void Start_adds_a_folder_that_holds_an_installation()
+        {
+            string installed = Path.Combine(_dir, "web");
+            Directory.CreateDirectory(Path.Combine(installed, "apps"));
+            Directory.CreateDirectory(Path.Combine(installed, "standard", "scripts"));
+            Assert.True(TypeFolder(installed));
+
+            Ui.Get<Button>(_form, "btnStart").PerformClick();
+            Ui.PumpUntil(() => _form.DialogResult == DialogResult.OK);
+
+            Assert.Equal(installed, _config.WorkspaceFolder);
+            Assert.Equal(_dir, _config.UserPreferredFolder);
+            Assert.True(_form.UseExistingConfiguration);
+        }
+
+        [Fact]
+        public void Start_stays_disabled_without_apps_standard_or_scripts()
+        {
+            Assert.False(TypeFolder(Path.Combine(_dir, "missing")));
+            Directory.CreateDirectory(Path.Combine(_dir, "apps"));
+            Directory.CreateDirectory(Path.Combine(_dir, "standard"));
+            Assert.False(TypeFolder(_dir));
+            Directory.Delete(Path.Combine(_dir, "apps"));
+            Directory.CreateDirectory(Path.Combine(_dir, "standard", "scripts"));
+            Assert.False(TypeFolder(_dir));
+        }
+    }
+}
