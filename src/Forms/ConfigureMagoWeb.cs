@@ -118,8 +118,9 @@ namespace MagoWebLibrary.Forms
 		private void SingleMagoWebParameter_ParameterChanged(object sender, ParameterChangedEventArgs e)
 		{
 			// The name match here is case-sensitive, while the keys below are matched ignoring
-			// case. The value must be "True" or "False" in any casing, or bool.Parse throws.
-			if (e.Parameter.Name == "MagoWebSecure")
+			// case. Only "True" or "False" in any casing acts; other values (a word half typed)
+			// leave the controls as they are.
+			if (e.Parameter.Name == "MagoWebSecure" && bool.TryParse(e.Parameter.Value, out _))
 			{
 				foreach (Control control in panelNetwork.Controls)
 				{
