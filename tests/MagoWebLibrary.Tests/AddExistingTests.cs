@@ -10,16 +10,14 @@ namespace MagoWebLibrary.Tests
     {
         readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         readonly MagoWebConfiguration _config = new MagoWebConfiguration();
-        readonly AddExistingMagoWeb _form;
+        AddExistingMagoWeb _shown;
 
-        public AddExistingTests()
-        {
-            _form = Ui.Show(new AddExistingMagoWeb(_config));
-        }
+        /// <summary>Shown on first use, on the test method's own thread, which pumps its messages.</summary>
+        AddExistingMagoWeb _form => _shown ?? (_shown = Ui.Show(new AddExistingMagoWeb(_config)));
 
         public void Dispose()
         {
-            _form.Dispose();
+            _shown?.Dispose();
             Directory.Delete(_dir, true);
         }
 

@@ -116,6 +116,7 @@ namespace MagoWebLibrary.Tests
             {
                 Assert.True(Ui.Get<CheckBox>(form, "chkUseProxy").Checked);
                 Assert.Equal("http://proxy.test:3128", Ui.Get<TextBox>(form, "txtProxyAddress").Text);
+                form.Close();
             }
         }
 
@@ -159,6 +160,7 @@ namespace MagoWebLibrary.Tests
                 Type(form, "panelNetwork", "MagoWebSecure", "false");
                 Assert.False(https.Enabled || https.Mandatory || file.Enabled || file.Mandatory);
                 Assert.True(ok.Enabled);
+                form.Close();
             }
         }
 

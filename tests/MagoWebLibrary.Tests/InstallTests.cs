@@ -18,17 +18,19 @@ namespace MagoWebLibrary.Tests
     {
         readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         readonly MagoWebConfiguration _config = new MagoWebConfiguration();
-        readonly InstallMagoWeb _form;
+        InstallMagoWeb _shown;
+
+        /// <summary>Shown on first use, on the test method's own thread, which pumps its messages.</summary>
+        InstallMagoWeb _form => _shown ?? (_shown = Ui.Show(new InstallMagoWeb(_config)));
 
         public InstallTests()
         {
             _config.UserPreferredFolder = _dir;
-            _form = Ui.Show(new InstallMagoWeb(_config));
         }
 
         public void Dispose()
         {
-            _form.Dispose();
+            _shown?.Dispose();
             Directory.Delete(_dir, true);
         }
 

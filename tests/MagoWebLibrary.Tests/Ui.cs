@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -13,10 +14,22 @@ namespace MagoWebLibrary.Tests
     /// <summary>Drives a dialog as a user would: shows it, pumps its messages, reads its controls.</summary>
     static class Ui
     {
-        /// <summary>Shows the form with a WinForms context, so its awaits come back to this thread.</summary>
+        /// <summary>
+        /// The awaits of the form's handlers come back here and run when the test pumps. Mono's
+        /// WindowsFormsSynchronizationContext sends them to the thread of the first test that made
+        /// one, and xunit may run each test on another thread.
+        /// </summary>
+        class PumpedContext : SynchronizationContext
+        {
+            public static readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> Work = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state) => Work.Enqueue(Tuple.Create(d, state));
+        }
+
+        /// <summary>Shows the form with a context that brings its awaits back to this thread.</summary>
         public static T Show<T>(T form) where T : Form
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new PumpedContext());
             form.Show();
             Pump(200);
             return form;
@@ -37,6 +50,10 @@ namespace MagoWebLibrary.Tests
                 {
                     Assert.False(required, "timed out waiting");
                     return;
+                }
+                while (PumpedContext.Work.TryDequeue(out Tuple<SendOrPostCallback, object> work))
+                {
+                    work.Item1(work.Item2);
                 }
                 Application.DoEvents();
                 Thread.Sleep(10);
