@@ -11,9 +11,10 @@ namespace MagoWebLibrary
             throw new NotImplementedException();
         }
 
+        /// <summary>This installation is known to the database-management service by its machine's name.</summary>
         public static InstanceInfo GetInstanceInfo()
         {
-            throw new NotImplementedException();
+            return new InstanceInfo { InstanceKey = Environment.MachineName };
         }
     }
 }
