@@ -84,7 +84,7 @@ namespace MagoWebLibrary.Tests
                     var timer = new Timer { Interval = 100 };
                     timer.Tick += (s, e) =>
                     {
-                        Form dialog = Application.OpenForms.OfType<ConfigureDatabaseMagoWeb>().FirstOrDefault(f => f.Visible);
+                        Form dialog = Application.OpenForms.OfType<ConfigureDatabaseMagoWeb>().LastOrDefault(f => f.Visible);
                         if (dialog != null && ticks++ == 0)
                         {
                             Fill(dialog, Host, User, Password, Owner, "it's secret");
@@ -125,46 +125,48 @@ namespace MagoWebLibrary.Tests
                 (new[] { Host, User, Password, "Postgres", "p" }, R.DbownerCannotBeSaOrAnyAdminUser),
                 (new[] { Host, "admin_" + key, Password, "ADMIN_" + key, "p" }, R.DbownerCannotBeSaOrAnyAdminUser),
             };
-            ConfigureDatabaseMagoWeb dialog = Dialog();
-            foreach (var (values, message) in cases)
+            using (ConfigureDatabaseMagoWeb dialog = Dialog())
             {
-                Fill(dialog, values);
-                Click(dialog, "btnConfigure");
-                Ui.Pump(100);
-                Assert.Equal(message, Status(dialog));
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                foreach (var (values, message) in cases)
+                {
+                    Fill(dialog, values);
+                    Click(dialog, "btnConfigure");
+                    Ui.Pump(100);
+                    Assert.Equal(message, Status(dialog));
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                }
+                Assert.False(RoleExists);
             }
-            Assert.False(RoleExists);
-            dialog.Close();
         }
 
         [Fact]
         public void FailureShowsTheServersReasonAndKeepsTheDialogOpen()
         {
-            ConfigureDatabaseMagoWeb dialog = Dialog();
-            Fill(dialog, Host, User, "wrong" + Password, Owner, "p");
-            Click(dialog, "btnTestConnection");
-            Ui.PumpUntil(() => Status(dialog).Contains("28P01"));
-            Assert.StartsWith(R.TestConnection + " " + R.withErrors, Status(dialog));
-            Click(dialog, "btnConfigure");
-            Ui.PumpUntil(() => Status(dialog).StartsWith(R.ConfiguringSubscriptionDatabaseFailed + ": 28P01"));
-
-            // The database exists already: the failure names it and the new role is dropped again.
-            try
+            using (ConfigureDatabaseMagoWeb dialog = Dialog())
             {
-                Sql($"CREATE DATABASE \"{Db}\"");
-                Fill(dialog, Host, User, Password, Owner, "p");
+                Fill(dialog, Host, User, "wrong" + Password, Owner, "p");
+                Click(dialog, "btnTestConnection");
+                Ui.PumpUntil(() => Status(dialog).Contains("28P01"));
+                Assert.StartsWith(R.TestConnection + " " + R.withErrors, Status(dialog));
                 Click(dialog, "btnConfigure");
-                Ui.PumpUntil(() => Status(dialog).Contains("42P04"));
-                Assert.False(RoleExists);
-                Assert.True(dialog.Visible);
-                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Ui.PumpUntil(() => Status(dialog).StartsWith(R.ConfiguringSubscriptionDatabaseFailed + ": 28P01"));
+
+                // The database exists already: the failure names it and the new role is dropped again.
+                try
+                {
+                    Sql($"CREATE DATABASE \"{Db}\"");
+                    Fill(dialog, Host, User, Password, Owner, "p");
+                    Click(dialog, "btnConfigure");
+                    Ui.PumpUntil(() => Status(dialog).Contains("42P04"));
+                    Assert.False(RoleExists);
+                    Assert.True(dialog.Visible);
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                }
+                finally
+                {
+                    Drop();
+                }
             }
-            finally
-            {
-                Drop();
-            }
-            dialog.Close();
         }
     }
 }
