@@ -18,9 +18,10 @@ namespace MagoWebLibrary
             return parameters.Where(p => p != null && int.TryParse(p.Value, out int port) && listeningPorts.Contains(port)).ToList();
         }
 
+        /// <summary>This installation is known to the database-management service by its machine's name.</summary>
         public static InstanceInfo GetInstanceInfo()
         {
-            throw new NotImplementedException();
+            return new InstanceInfo { InstanceKey = Environment.MachineName };
         }
     }
 }
