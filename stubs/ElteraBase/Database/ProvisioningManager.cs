@@ -21,20 +21,33 @@ namespace ElteraBase.Database
         /// </summary>
         public async Task CreateSubscriptionDatabase(string server, string login, string password, string dbname, string dbowner, string dbownerPassword)
         {
-            var builder = new NpgsqlCommandBuilder();
-            string owner = builder.QuoteIdentifier(dbowner);
             using (NpgsqlConnection connection = await Open(server, login, password))
             {
-                // CREATE ROLE cannot take the password as a parameter: it goes in as a literal whose
-                // single quotes are doubled.
-                await Execute(connection, $"CREATE ROLE {owner} LOGIN PASSWORD '{dbownerPassword.Replace("'", "''")}'");
+                // CREATE ROLE and CREATE DATABASE take no parameters: format() builds them on the server
+                // from the names and the password, which it takes as parameters and quotes.
+                var statements = new string[3];
+                using (var command = new NpgsqlCommand("SELECT format('CREATE ROLE %I LOGIN PASSWORD %L', @owner, @password), format('CREATE DATABASE %I OWNER %I', @dbname, @owner), format('DROP ROLE %I', @owner)", connection))
+                {
+                    command.Parameters.AddWithValue("owner", dbowner);
+                    command.Parameters.AddWithValue("password", dbownerPassword);
+                    command.Parameters.AddWithValue("dbname", dbname);
+                    using (NpgsqlDataReader reader = await command.ExecuteReaderAsync())
+                    {
+                        await reader.ReadAsync();
+                        for (int i = 0; i < statements.Length; i++)
+                        {
+                            statements[i] = reader.GetString(i);
+                        }
+                    }
+                }
+                await Execute(connection, statements[0]);
                 try
                 {
-                    await Execute(connection, $"CREATE DATABASE {builder.QuoteIdentifier(dbname)} OWNER {owner}");
+                    await Execute(connection, statements[1]);
                 }
                 catch
                 {
-                    await Execute(connection, $"DROP ROLE {owner}");
+                    await Execute(connection, statements[2]);
                     throw;
                 }
             }
