@@ -30,7 +30,7 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
-        public void Start_adds_a_folder_that_holds_an_installation()
+        public void StartAddsAFolderThatHoldsAnInstallation()
         {
             string installed = Path.Combine(_dir, "web");
             Directory.CreateDirectory(Path.Combine(installed, "apps"));
@@ -46,7 +46,7 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
-        public void Start_stays_disabled_without_apps_standard_or_scripts()
+        public void StartStaysDisabledWithoutAppsStandardOrScripts()
         {
             Assert.False(TypeFolder(Path.Combine(_dir, "missing")));
             Directory.CreateDirectory(Path.Combine(_dir, "apps"));

@@ -46,7 +46,7 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
-        public void Start_unpacks_into_a_subfolder_named_after_the_archive()
+        public void StartUnpacksIntoASubfolderNamedAfterTheArchive()
         {
             string archive = Path.Combine(_dir, "web-1.tar.zst");
             using (FileStream file = File.Create(archive))
@@ -71,7 +71,7 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
-        public void A_missing_file_disables_Start_and_a_damaged_archive_keeps_the_dialog_open()
+        public void AMissingFileDisablesStartAndADamagedArchiveKeepsTheDialogOpen()
         {
             Assert.False(TypeArchive(Path.Combine(_dir, "missing.tar.zst")));
 

@@ -37,7 +37,7 @@ namespace MagoWebLibrary.Tests
         [InlineData(true, true)]
         [InlineData(false, true)]
         [InlineData(false, false)]
-        public void Uninstall_ticks_only_the_components_in_Scoop(bool rabbit, bool postgres)
+        public void UninstallTicksOnlyTheComponentsInScoop(bool rabbit, bool postgres)
         {
             using (UninstallMagoWeb form = Open(rabbit ? "rabbitmq" : "other", postgres ? "postgresql" : "other"))
             {
@@ -53,7 +53,7 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
-        public void Cancel_closes_with_Cancel_and_no_Scoop_folder_finds_nothing()
+        public void CancelClosesWithCancelAndNoScoopFolderFindsNothing()
         {
             Environment.SetEnvironmentVariable("SCOOP", Path.Combine(_scoop, "none"));
             using (UninstallMagoWeb form = Open())
