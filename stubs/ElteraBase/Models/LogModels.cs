@@ -6,7 +6,6 @@ namespace ElteraBase.Models
     public enum LogMessageType
     {
         Information,
-        Warning,
         Error,
         Complete
     }
