@@ -27,7 +27,7 @@ namespace MagoWebLibrary.Forms
 
         private void BtnSelectFolder(object sender, EventArgs e)
         {
-            FolderBrowserDialog f = new FolderBrowserDialog();
+            using FolderBrowserDialog f = new FolderBrowserDialog();
             // The browser starts at the stored folder only when one has been saved.
             if (!string.IsNullOrEmpty(_magoWebConfiguration.UserPreferredFolder))
             {
@@ -79,8 +79,9 @@ namespace MagoWebLibrary.Forms
             // leaves it untouched.
             _magoWebConfiguration.WorkspaceFolder = path;
             // The preferred folder becomes the parent of the workspace, so the next browse opens
-            // beside it. For example, C:\Work\MagoWeb gives C:\Work.
-            _magoWebConfiguration.UserPreferredFolder = d.Parent.FullName;
+            // beside it. For example, C:\Work\MagoWeb gives C:\Work; a drive root has no parent
+            // and stays as it is.
+            _magoWebConfiguration.UserPreferredFolder = (d.Parent ?? d).FullName;
             // Callers should read WorkspaceFolder and UseExistingConfiguration only when the
             // dialog returns OK.
             DialogResult = DialogResult.OK;

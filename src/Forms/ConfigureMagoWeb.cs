@@ -253,7 +253,7 @@ namespace MagoWebLibrary.Forms
 
 		private bool AreThereOccupiedPorts()
 		{
-			// Clears highlights left by the previous check in the ports panel.
+			// Clears highlights left by the previous check in the ports and network panels.
 			ResetPortErrors();
 			//my task is to understand if any port is already taken
 			var portsParams = RetrieveFromPanels(panelPorts);
@@ -314,11 +314,12 @@ namespace MagoWebLibrary.Forms
 
 		private void ResetPortErrors()
 		{
-			foreach (Control control in panelPorts.Controls)
+			// Both panels that the check highlights; a control keeps only its own validation error.
+			foreach (Control control in panelPorts.Controls.Cast<Control>().Concat(panelNetwork.Controls.Cast<Control>()))
 			{
 				if (control is SingleMagoWebTextboxParameter valueControl)
 				{
-					valueControl.HasError = false;
+					valueControl.HasError = !valueControl.IsValid;
 				}
 			}
 		}

@@ -63,6 +63,9 @@ namespace MagoWebLibrary.Forms
             }
 
             SetLoading(true, MagoWebLibraryResources.ElaborationInProgessUnpackingContent, false);
+            // Start stays off until UpdateInterface runs again, so a second click cannot unpack
+            // into the same folder while this one runs.
+            btnStart.Enabled = false;
 
             // The spinner is shown before the await. The continuation runs back on the UI thread,
             // so the control updates below need no marshalling.
@@ -112,7 +115,7 @@ namespace MagoWebLibrary.Forms
 
         private void BtnFolder_Click(object sender, EventArgs e)
         {
-            var tempDialog = new FolderBrowserDialog();
+            using var tempDialog = new FolderBrowserDialog();
             if (tempDialog.ShowDialog() == DialogResult.OK)
             {
                 var tempPath = tempDialog.SelectedPath;
@@ -139,7 +142,7 @@ namespace MagoWebLibrary.Forms
 
         private void BtnZip_Click(object sender, EventArgs e)
         {
-            OpenFileDialog tempDialog = new OpenFileDialog();
+            using OpenFileDialog tempDialog = new OpenFileDialog();
             tempDialog.Multiselect = false;
             tempDialog.Filter = @"zstd files (*.zst)|*.zst";
             if (tempDialog.ShowDialog(this) == DialogResult.OK)

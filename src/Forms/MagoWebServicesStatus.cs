@@ -223,7 +223,9 @@ namespace MagoWebLibrary.Forms
             else
                 await ServiceControllerManager.ServiceControllerManagerInstance.StartAllServices();
 
-            // Recomputed after the bulk action so the button label follows the outcome.
+            // Recomputed from a new snapshot after the bulk action so the button label follows the
+            // outcome: a controller keeps the state it read before.
+            _magoWebServices = ServiceControllerManager.GetAllMagoWebServices();
             _allRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
             UpdateButton();
             SetLoading(false);

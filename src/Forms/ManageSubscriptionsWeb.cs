@@ -100,7 +100,7 @@ namespace MagoWebLibrary.Forms
                 service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 
                 // Final log
-                LogManager.LogMessage(MagoWebLibraryResources.MicroDatabaseManagementServiceStartedSuccessfully, _workspaceFolder, LogMessageType.Error, nameof(ManageSubscriptions));
+                LogManager.LogMessage(MagoWebLibraryResources.MicroDatabaseManagementServiceStartedSuccessfully, _workspaceFolder, LogMessageType.Complete, nameof(ManageSubscriptions));
 
             }
             finally
@@ -127,7 +127,7 @@ namespace MagoWebLibrary.Forms
             service.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
 
             // Final log
-            LogManager.LogMessage(MagoWebLibraryResources.MicroDatabaseManagementServiceStoppedSuccessfully, _workspaceFolder, LogMessageType.Error, string.Empty);
+            LogManager.LogMessage(MagoWebLibraryResources.MicroDatabaseManagementServiceStoppedSuccessfully, _workspaceFolder, LogMessageType.Complete, string.Empty);
         }
 
         private void StopMdmService()
@@ -171,7 +171,7 @@ namespace MagoWebLibrary.Forms
             try
             {
                 SubscriptionInfo subscription = GetCurrentSubscriptionInfo();
-                ConfigureDatabaseMagoWeb creator = new ConfigureDatabaseMagoWeb(_mdmWrapper, _provisioningManager, _instanceInfo, _workspaceFolder, subscription);
+                using ConfigureDatabaseMagoWeb creator = new ConfigureDatabaseMagoWeb(_mdmWrapper, _provisioningManager, _instanceInfo, _workspaceFolder, subscription);
                 // Modal. Subscriptions are reloaded only after the dialog closes.
                 creator.ShowDialog(this);
                 await ReloadSubscriptions();

@@ -102,7 +102,7 @@ namespace MagoWebLibrary.UserControls
 
         private void btnOpenFileDialog_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
+            using OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = GetFilterExtensionPattern();
             openFileDialog.Multiselect = false; // Permette la selezione di un solo file
 

@@ -1,7 +1,8 @@
 // Plain stand-in for the Windows service manager (System.ServiceProcess), which Mono does not implement.
 // The services live in one plain text file named by the SERVICES_FILE environment variable, one line a
 // service: name;display name;Running|Stopped;names of the services it depends on, comma separated.
-// Lines starting with # are comments. The file is read on every call, so other programs may edit it.
+// Lines starting with # are comments. The file is read on every call, so other programs may edit it; as on
+// Windows, a controller keeps the state it first read, and only WaitForStatus reads it again.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -20,6 +21,7 @@ namespace System.ServiceProcess
     public class ServiceController
     {
         private static readonly object fileLock = new object();
+        private ServiceControllerStatus? status;
 
         public ServiceController(string name)
         {
@@ -30,7 +32,7 @@ namespace System.ServiceProcess
 
         public string DisplayName => Find(ServiceName)[1];
 
-        public ServiceControllerStatus Status => (ServiceControllerStatus)Enum.Parse(typeof(ServiceControllerStatus), Find(ServiceName)[2], true);
+        public ServiceControllerStatus Status => status ??= (ServiceControllerStatus)Enum.Parse(typeof(ServiceControllerStatus), Find(ServiceName)[2], true);
 
         /// <summary>
         /// The services that depend on this one, directly or through others, in the order to stop them
@@ -82,6 +84,7 @@ namespace System.ServiceProcess
         public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
             DateTime end = DateTime.Now + timeout;
+            status = null;
             while (Status != desiredStatus)
             {
                 if (DateTime.Now > end)
@@ -89,6 +92,7 @@ namespace System.ServiceProcess
                     throw new TimeoutException($"{ServiceName} did not reach {desiredStatus} in time.");
                 }
                 Thread.Sleep(100);
+                status = null;
             }
         }
 

@@ -1,6 +1,7 @@
 using MagoWebLibrary.Forms;
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +44,27 @@ namespace MagoWebLibrary.Tests
             Assert.Equal(installed, _config.WorkspaceFolder);
             Assert.Equal(_dir, _config.UserPreferredFolder);
             Assert.True(_form.UseExistingConfiguration);
+        }
+
+        [Fact]
+        public void StartAddsADriveRootWhichStaysThePreferredFolder()
+        {
+            string root = Path.GetPathRoot(_dir);
+            var made = new[] { "apps", "standard" }.Select(d => Path.Combine(root, d)).Where(d => !Directory.Exists(d)).ToList();
+            Directory.CreateDirectory(Path.Combine(root, "apps"));
+            Directory.CreateDirectory(Path.Combine(root, "standard", "scripts"));
+            try
+            {
+                Assert.True(TypeFolder(root));
+                Ui.Get<Button>(_form, "btnStart").PerformClick();
+                Ui.PumpUntil(() => _form.DialogResult == DialogResult.OK);
+                Assert.Equal(root, _config.WorkspaceFolder);
+                Assert.Equal(root, _config.UserPreferredFolder);
+            }
+            finally
+            {
+                made.ForEach(d => Directory.Delete(d, true));
+            }
         }
 
         [Fact]

@@ -191,6 +191,31 @@ namespace MagoWebLibrary.Tests
         }
 
         [Fact]
+        public void CheckPortsAgainClearsANetworkPortFreedSinceButNotAnInvalidValue()
+        {
+            var model = Model();
+            model.MagoWebParameters.Single(p => p.Name == MagoWebConsts.magoWebHttpPort).Value = HeldPort().ToString();
+            using (var form = Ui.Show(new ConfigureMagoWeb(model, _temp)))
+            {
+                var http = Control(form, "panelNetwork", MagoWebConsts.magoWebHttpPort);
+                var ok = Ui.Get<Button>(form, "btnOk");
+                Ui.Get<Button>(form, "btnCheckPort").PerformClick();
+                Assert.True(http.HasError);
+                Assert.False(ok.Enabled);
+
+                _listeners.ForEach(l => l.Stop());
+                Ui.Get<Button>(form, "btnCheckPort").PerformClick();
+                Assert.False(http.HasError);
+                Assert.True(ok.Enabled);
+
+                Type(form, "panelPorts", MagoWebConsts.mdmPort, "50a");
+                Ui.Get<Button>(form, "btnCheckPort").PerformClick();
+                Assert.False(ok.Enabled);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void CheckPortsSkipsNullsAndReturnsOnlyHeldPorts()
         {
             var held = P(MagoWebConsts.categoryVariable, "Held", HeldPort().ToString());

@@ -62,6 +62,8 @@ namespace MagoWebLibrary.Tests
             Assert.True(TypeArchive(archive));
 
             Ui.Get<Button>(_form, "btnStart").PerformClick();
+            // Off while the unpack runs, so a second click cannot start another into the same folder.
+            Assert.False(Ui.Get<Button>(_form, "btnStart").Enabled);
             Ui.PumpUntil(() => _form.DialogResult == DialogResult.OK);
 
             string installed = Path.Combine(_dir, "web-1");
