@@ -127,7 +127,7 @@ namespace MagoWebLibrary.Forms
 					if (control is ISingleMagoWebParameter valueControl)
 					{
 						if (string.Compare(valueControl.Key, "CertificateFilePath", StringComparison.InvariantCultureIgnoreCase) == 0 ||
-							string.Compare(valueControl.Key, "MagoWebHttpsPort", StringComparison.InvariantCultureIgnoreCase) == 0)
+							string.Compare(valueControl.Key, MagoWebConsts.magoWebHttpsPort, StringComparison.InvariantCultureIgnoreCase) == 0)
 						{
 							// The certificate path and HTTPS port are enabled and mandatory only
 							// when MagoWebSecure is true.
@@ -145,14 +145,14 @@ namespace MagoWebLibrary.Forms
 			// removing an absent one leaves it unchanged.
 			if (e.HasError)
 			{
-				if (!errors.TryGetValue(e.ParameterName, out bool error))
+				if (!errors.TryGetValue(e.ParameterName, out _))
 				{
 					errors.Add(e.ParameterName, e.HasError);
 				}
 			}
 			else
 			{
-				if (errors.TryGetValue(e.ParameterName, out bool error))
+				if (errors.TryGetValue(e.ParameterName, out _))
 				{
 					errors.Remove(e.ParameterName);
 				}
@@ -188,7 +188,7 @@ namespace MagoWebLibrary.Forms
 
 		private MagoWebParametersModel RetrieveAllParameters()
 		{
-			var magoWebParams = RetrieveFromPanels(panelAppSettings);
+			var appSettingsParams = RetrieveFromPanels(panelAppSettings);
 			var netParams = RetrieveFromPanels(panelNetwork);
 			var portsParams = RetrieveFromPanels(panelPorts);
 			var rabbitParams = RetrieveFromPanels(panelRabbit);
@@ -197,20 +197,20 @@ namespace MagoWebLibrary.Forms
 
 
 			// One invalid panel discards everything, so nothing is partially saved.
-			if (!magoWebParams.Item2 || !netParams.Item2 || !portsParams.Item2 || !rabbitParams.Item2 || !smtpParams.Item2 || !postgresParams.Item2)
+			if (!appSettingsParams.Item2 || !netParams.Item2 || !portsParams.Item2 || !rabbitParams.Item2 || !smtpParams.Item2 || !postgresParams.Item2)
 			{
 				return null;
 			}
 
-			List<MagoWebParameter> params_ = new List<MagoWebParameter>();
-			params_.AddRange(magoWebParams.Item1);
-			params_.AddRange(netParams.Item1);
-			params_.AddRange(portsParams.Item1);
-			params_.AddRange(rabbitParams.Item1);
-			params_.AddRange(postgresParams.Item1);
-			params_.AddRange(smtpParams.Item1);
+			List<MagoWebParameter> allParameters = new List<MagoWebParameter>();
+			allParameters.AddRange(appSettingsParams.Item1);
+			allParameters.AddRange(netParams.Item1);
+			allParameters.AddRange(portsParams.Item1);
+			allParameters.AddRange(rabbitParams.Item1);
+			allParameters.AddRange(postgresParams.Item1);
+			allParameters.AddRange(smtpParams.Item1);
 
-			return new MagoWebParametersModel { MagoWebParameters = params_ };
+			return new MagoWebParametersModel { MagoWebParameters = allParameters };
 		}
 
 
@@ -227,14 +227,14 @@ namespace MagoWebLibrary.Forms
 			// rejected below.
 			await ProxyManager.SetProxy(txtProxyAddress.Text, chkUseProxy.Checked);
 
-			//part 1, checking all paramters end store if all are valid
+			//checking all parameters and store if all are valid
 			MagoWebParametersModel magoWebParameterModel = RetrieveAllParameters();
 			if(magoWebParameterModel == null)
 			{
 				LogManager.LogMessage(MagoWebLibraryResources.OneOrMoreParametersWithInvalidValues, _workspaceFolder, LogMessageType.Error, "");
 				return;
 			}
-			//part 2 now, if everything was okay, in case magoweb is already installed, overwrite params and generate config files.
+			//if everything was okay, in case magoweb is already installed, overwrite params and generate config files.
 			_magoWebParameters.MagoWebParameters = magoWebParameterModel.MagoWebParameters;
 			bool generated = _magoWebConfigManager.GenerateConfigFiles(magoWebParameterModel, true);
 			this.DialogResult = generated ? DialogResult.OK : DialogResult.Cancel;
@@ -259,10 +259,10 @@ namespace MagoWebLibrary.Forms
 			var portsParams = RetrieveFromPanels(panelPorts);
 			var netParams = RetrieveFromPanels(panelNetwork);
 			//then I add the http and https ports
-			var rabbitParam = netParams.Item1.Find((f) => f.Name == MagoWebConsts.magoWebHttpPort);
-			var postgresParam = netParams.Item1.Find((f) => f.Name == MagoWebConsts.magoWebHttpsPort);
-			portsParams.Item1.Add(rabbitParam);
-			portsParams.Item1.Add(postgresParam);
+			var httpPortParam = netParams.Item1.Find((f) => f.Name == MagoWebConsts.magoWebHttpPort);
+			var httpsPortParam = netParams.Item1.Find((f) => f.Name == MagoWebConsts.magoWebHttpsPort);
+			portsParams.Item1.Add(httpPortParam);
+			portsParams.Item1.Add(httpsPortParam);
 
 			List<MagoWebParameter> portsInUseParameters = MagoWebUtils.CheckPorts(portsParams.Item1);
 			HighlightPortErrors(portsInUseParameters);
