@@ -50,16 +50,16 @@ namespace MagoWebLibrary.Forms
 
         private async void BtnStart_Click(object sender, EventArgs e)
         {
-            string tempZipPath = txtPathZip.Text;
+            string zipPath = txtPathZip.Text;
             string workspaceFolder = txtPathFolder.Text;
-            string tempFullInstallationPath = GetInstallationFolder(workspaceFolder, tempZipPath);
+            string fullInstallationPath = GetInstallationFolder(workspaceFolder, zipPath);
 
-            var tempDir = new DirectoryInfo(tempFullInstallationPath);
+            var installationDir = new DirectoryInfo(fullInstallationPath);
             // The target folder is created before unpacking and is left in place on failure, so
             // the next UpdateInterface call disables Start for the same archive.
-            if (!tempDir.Exists)
+            if (!installationDir.Exists)
             {
-                tempDir.Create();
+                installationDir.Create();
             }
 
             SetLoading(true, MagoWebLibraryResources.ElaborationInProgessUnpackingContent, false);
@@ -69,26 +69,26 @@ namespace MagoWebLibrary.Forms
 
             // The spinner is shown before the await. The continuation runs back on the UI thread,
             // so the control updates below need no marshalling.
-            bool tempIsSuccess = await ZstdManager.UnzipZstdFile(tempZipPath, tempFullInstallationPath);
+            bool isSuccess = await ZstdManager.UnzipZstdFile(zipPath, fullInstallationPath);
 
-            string tempMessage = MagoWebLibraryResources.UnpackingCompleted + " " + (tempIsSuccess ? MagoWebLibraryResources.successfully : MagoWebLibraryResources.withErrors);
+            string message = MagoWebLibraryResources.UnpackingCompleted + " " + (isSuccess ? MagoWebLibraryResources.successfully : MagoWebLibraryResources.withErrors);
 
-            if (!tempIsSuccess)
+            if (!isSuccess)
             {
                 // The administrator hint is logged only on failure, ahead of the outcome line.
                 LogManager.LogMessage(MagoWebLibraryResources.MakeSureAdministrator, "", LogMessageType.Error);
             }
 
-            SetLoading(false, tempMessage, !tempIsSuccess);
+            SetLoading(false, message, !isSuccess);
 
-            LogManager.LogMessage(tempMessage, "", tempIsSuccess ? LogMessageType.Complete : LogMessageType.Error);
+            LogManager.LogMessage(message, "", isSuccess ? LogMessageType.Complete : LogMessageType.Error);
 
             // Configuration is written only on success. UserPreferredFolder keeps the base folder
             // that the constructor prefills next time; WorkspaceFolder gets the full subfolder.
-            if (tempIsSuccess)
+            if (isSuccess)
             {
                 _magoWebConfiguration.UserPreferredFolder = workspaceFolder;
-                _magoWebConfiguration.WorkspaceFolder = tempFullInstallationPath;
+                _magoWebConfiguration.WorkspaceFolder = fullInstallationPath;
                 // OK tells the caller that the install succeeded; on failure the dialog stays
                 // open.
                 DialogResult = DialogResult.OK;
@@ -115,39 +115,39 @@ namespace MagoWebLibrary.Forms
 
         private void BtnFolder_Click(object sender, EventArgs e)
         {
-            using var tempDialog = new FolderBrowserDialog();
-            if (tempDialog.ShowDialog() == DialogResult.OK)
+            using var dialog = new FolderBrowserDialog();
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                var tempPath = tempDialog.SelectedPath;
+                var selectedPath = dialog.SelectedPath;
                 // Only paths with a drive letter are accepted, so a UNC path such as
                 // \\server\share is refused.
-                if (tempPath.IndexOf(@":\") < 0) // non locale
+                if (selectedPath.IndexOf(@":\") < 0) // non locale
                 {
                     MessageBox.Show(MagoWebLibraryResources.InvalidPath, MagoWebLibraryResources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
-                var tempDir = new DirectoryInfo(tempPath);
+                var selectedDir = new DirectoryInfo(selectedPath);
                 // A drive root such as C:\ has no parent and is refused.
-                if (tempDir.Parent == null)
+                if (selectedDir.Parent == null)
                 {
                     MessageBox.Show(MagoWebLibraryResources.YouCannotInstallOnRootPath, MagoWebLibraryResources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
-                txtPathFolder.Text = tempDialog.SelectedPath;
+                txtPathFolder.Text = dialog.SelectedPath;
                 UpdateInterface();
             }
         }
 
         private void BtnZip_Click(object sender, EventArgs e)
         {
-            using OpenFileDialog tempDialog = new OpenFileDialog();
-            tempDialog.Multiselect = false;
-            tempDialog.Filter = @"zstd files (*.zst)|*.zst";
-            if (tempDialog.ShowDialog(this) == DialogResult.OK)
+            using OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Multiselect = false;
+            dialog.Filter = @"zstd files (*.zst)|*.zst";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                txtPathZip.Text = tempDialog.FileName;
+                txtPathZip.Text = dialog.FileName;
 
                 // This only warns; enabling Start is left to UpdateInterface.
                 if (Directory.Exists(GetInstallationFolder(txtPathFolder.Text, txtPathZip.Text)))
