@@ -66,7 +66,7 @@ namespace MagoWebLibrary.Forms
         private void StartMdmService()
         {
             // Start the task
-            Task serviceTask = Task.Run(() =>
+            Task.Run(() =>
             {
                 try
                 {
@@ -133,7 +133,7 @@ namespace MagoWebLibrary.Forms
         private void StopMdmService()
         {
             // Start the task
-            Task serviceTask = Task.Run(() =>
+            Task.Run(() =>
             {
                 try
                 {
