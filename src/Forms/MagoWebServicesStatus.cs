@@ -23,7 +23,7 @@ namespace MagoWebLibrary.Forms
         /// True as soon as any one service is Running, so the shared button offers Stop while at
         /// least one runs.
         /// </summary>
-        private bool _allRunning;
+        private bool _anyRunning;
         /// <summary>
         /// While true, the form refuses to close so that awaited operations never resume on a
         /// closed form.
@@ -117,11 +117,10 @@ namespace MagoWebLibrary.Forms
             base.OnLoad(e);
 
             _magoWebServices = ServiceControllerManager.GetAllMagoWebServices();
-            MagoWebServiceStatusControl mwsc = null;
 
             foreach (var s in _magoWebServices)
             {
-                mwsc = new MagoWebServiceStatusControl();
+                var mwsc = new MagoWebServiceStatusControl();
                 mwsc.StopService += MagoWebServiceStatusControl_StopService;
                 mwsc.StartService += MagoWebServiceStatusControl_StartService;
                 mwsc.RestartService += MagoWebServiceStatusControl_RestartService;
@@ -131,7 +130,7 @@ namespace MagoWebLibrary.Forms
             }
 
             // Sets the initial shared button label from the freshly loaded states.
-            _allRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
+            _anyRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
             UpdateButton();
         }
 
@@ -218,7 +217,7 @@ namespace MagoWebLibrary.Forms
         private async void BtnStopStartAllServices_Click(object sender, EventArgs e)
         {
             SetLoading(true);
-            if (_allRunning)
+            if (_anyRunning)
                 await ServiceControllerManager.ServiceControllerManagerInstance.StopAllServices();
             else
                 await ServiceControllerManager.ServiceControllerManagerInstance.StartAllServices();
@@ -226,14 +225,14 @@ namespace MagoWebLibrary.Forms
             // Recomputed from a new snapshot after the bulk action so the button label follows the
             // outcome: a controller keeps the state it read before.
             _magoWebServices = ServiceControllerManager.GetAllMagoWebServices();
-            _allRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
+            _anyRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
             UpdateButton();
             SetLoading(false);
         }
 
         private void UpdateButton()
         {
-            BtnStopStartAllServices.Text = _allRunning ? MagoWebLibraryResources.StopServices : MagoWebLibraryResources.StartServices;
+            BtnStopStartAllServices.Text = _anyRunning ? MagoWebLibraryResources.StopServices : MagoWebLibraryResources.StartServices;
         }
 
         private void BtnRefresh_Click(object sender, EventArgs e)
@@ -256,7 +255,7 @@ namespace MagoWebLibrary.Forms
                 }
             }
 
-            _allRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
+            _anyRunning = _magoWebServices.Any(s => s.Status == ServiceControllerStatus.Running);
             UpdateButton();
         }
 
