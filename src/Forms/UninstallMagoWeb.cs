@@ -16,7 +16,7 @@ namespace MagoWebLibrary.Forms
     /// </summary>
     public class UninstallMagoWeb : MaterialFormBase
     {
-        #region Valriables
+        #region Variables
         private string scoopMainFolder;
         #endregion
 
